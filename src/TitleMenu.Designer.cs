@@ -79,7 +79,7 @@ namespace Cysanix
             this.siteView.Name = "site_url";
             this.siteView.Size = new System.Drawing.Size(100, 28);
             this.siteView.Text = "驾考一百分网";
-            this.aboutView.Font = new System.Drawing.Font("微软雅黑", 9.0f);
+            this.siteView.Font = new System.Drawing.Font("微软雅黑", 9.0f);
             this.siteView.Click += new System.EventHandler(this.siteView_Click);
             // 
             // aboutView

@@ -252,8 +252,8 @@ namespace Cysanix.jcontrols.panels
         }
 
         /// <summary>
-        /// Marks the current selection and updates the parent's tab and result. It then saves "0"
-        /// for a correct answer, or the selection itself for a wrong one.
+        /// Marks the current selection and saves "0" for a correct answer, or the selection itself
+        /// for a wrong one. It then updates the parent's tab and result.
         /// </summary>
         public void submitAnswer()
         {
@@ -269,12 +269,10 @@ namespace Cysanix.jcontrols.panels
             // The parent must be a KaoshiPanel, or the casts below throw InvalidCastException.
             // Correctness is plain string equality with V, so "13" and "31" count as different.
             showAnswerTib(selecvalues);
-            ((KaoshiPanel)this.Parent).setTab(selecvalues.Equals(this.bean.V)?1:-1);
-            ((KaoshiPanel)this.Parent).showResult();
-            
-
             // Saving "0" lets dataQuest later show V without storing the answer twice.
             new QuestDataUtils(mainpath, currentpath).setAskQuests(this.bean.Id.ToString(), selecvalues.Equals(bean.V) ? "0" : selecvalues);
+            ((KaoshiPanel)this.Parent).setTab(selecvalues.Equals(this.bean.V)?1:-1);
+            ((KaoshiPanel)this.Parent).showResult();
         }
 
 
@@ -545,6 +543,7 @@ namespace Cysanix.jcontrols.panels
             this.Size = new System.Drawing.Size(593, 249);
             this.Load += new System.EventHandler(this.DaTiPanel_Load);
             this.SizeChanged += new System.EventHandler(this.DaTiPanel_SizeChanged);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.DaTiPanel_Paint);
             this.panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -573,7 +572,7 @@ namespace Cysanix.jcontrols.panels
     {
         private System.ComponentModel.IContainer components = null;
 
-        Panel[] panels;
+        Panel[] panels = new Panel[0];
 
         private TitleTab titleTab1;
 
@@ -605,6 +604,7 @@ namespace Cysanix.jcontrols.panels
             this.Name = "NewsPanel";
             this.Load += new System.EventHandler(this.NewsPanel_Load);
             this.SizeChanged += new System.EventHandler(this.NewsPanel_SizeChanged);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.NewsPanel_Paint);
             this.ResumeLayout(false);
         }
 

@@ -514,6 +514,10 @@ namespace Cysanix.jcontrols.panels
             {
                 this.label4.Text = "正确率：" + (100 * results[0] / (results[0]+results[1])) + "%";
             }
+            else
+            {
+                this.label4.Text = "正确率：0.00%";
+            }
         }
         public void clickButton(int butid)
         {
