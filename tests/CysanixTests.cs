@@ -181,7 +181,9 @@ namespace Cysanix.Tests
             Assert.StartsWith("2/5", dati.Controls["label1"].Text);
             Assert.True(find(dati, "ans_suc").Visible);
 
-            clickButton(5);
+            Control card = find(kaoshi, "button5").Controls["label1"];
+            raise(card, "OnClick", EventArgs.Empty);
+            Assert.Equal("收起答题卡", card.Text);
             Control[] cells = find(kaoshi, "tippanel").Controls.OfType<AnswerTab>().ToArray();
             Assert.Equal(5, cells.Length);
             Assert.Equal(System.Drawing.Color.Red, cells[0].BackColor);
