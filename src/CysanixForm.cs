@@ -35,8 +35,7 @@ namespace Cysanix
             {
                 this.titleTab1.addTab(carList[i].Title, carList[i].Code, i);
             }
-            this.titleTab1.setTabHover(0);
-            this.tabClick(0, carList[0].Code);
+            this.changePanel(carList[0]);
             // NewsPanel builds its panels in its Load, which runs once it is added here, and its
             // SizeChanged reads them, so it is sized after.
             newsPanel1 = new NewsPanel();
