@@ -20,12 +20,13 @@ namespace Cysanix.Utils
             String[] codes = null;
             // A null code leaves codes null, so any num above 1 throws when indexing it.
             if (code != null) { codes = code.Split('_'); }
-            WebClient wc = new WebClient();
-            Stream stream = wc.OpenRead(dataUrl);
-            StreamReader sr = new StreamReader(stream);
-            String strAll = sr.ReadToEnd();
-            sr.Close();
-            stream.Close();
+            String strAll;
+            using (WebClient wc = new WebClient())
+            using (Stream stream = wc.OpenRead(dataUrl))
+            using (StreamReader sr = new StreamReader(stream))
+            {
+                strAll = sr.ReadToEnd();
+            }
             XmlDocument xml = new XmlDocument();
             // With no resolver, external DTDs and entities in the downloaded XML are not fetched.
             xml.XmlResolver = null;
@@ -120,12 +121,13 @@ namespace Cysanix.Utils
         public List<NewsBean> getNewsList()
         {
             String dataUrl = "http://www.drivingtest.example/js/a/cms/news.xml";
-            WebClient wc = new WebClient();
-            Stream stream = wc.OpenRead(dataUrl);
-            StreamReader sr = new StreamReader(stream);
-            String strAll = sr.ReadToEnd();
-            sr.Close();
-            stream.Close();
+            String strAll;
+            using (WebClient wc = new WebClient())
+            using (Stream stream = wc.OpenRead(dataUrl))
+            using (StreamReader sr = new StreamReader(stream))
+            {
+                strAll = sr.ReadToEnd();
+            }
             XmlDocument xml = new XmlDocument();
             xml.XmlResolver = null;
             xml.LoadXml(strAll);
@@ -158,12 +160,13 @@ namespace Cysanix.Utils
         {
             // The id is placed straight into the file name, e.g. 42 gives ".../q42.json".
             String dataUrl = "http://www.drivingtest.example/mnks/quest/q" + id + ".json";
-            WebClient wc = new WebClient();
-            Stream stream = wc.OpenRead(dataUrl);
-            StreamReader sr = new StreamReader(stream);
-            String strAll = sr.ReadToEnd();
-            sr.Close();
-            stream.Close();
+            String strAll;
+            using (WebClient wc = new WebClient())
+            using (Stream stream = wc.OpenRead(dataUrl))
+            using (StreamReader sr = new StreamReader(stream))
+            {
+                strAll = sr.ReadToEnd();
+            }
             QuestionBean bean = null;
             JavaScriptSerializer jss = new JavaScriptSerializer();
             // Fields missing from the JSON keep their defaults; properties are matched by name.

@@ -226,7 +226,7 @@ namespace Cysanix.jcontrols.panels
            
 
             answers_list.Clear();
-            this.panel2.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
             // Qimg1 is the inline picture, and both Qimg1 and Qimg must be non-null here. The zoom
             // icon appears only when Qimg is also present. With no Qimg1 the picture panel is
             // hidden.

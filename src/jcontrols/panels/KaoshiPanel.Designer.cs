@@ -566,7 +566,7 @@ namespace Cysanix.jcontrols.panels
 
         private void toolpanel_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.LightGray, 0, ButtonBorderStyle.Solid, Color.LightGray, 1, ButtonBorderStyle.Dotted, Color.LightGray, 0, ButtonBorderStyle.Solid, Color.LightGray, 1, ButtonBorderStyle.Dotted);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.LightGray, 0, ButtonBorderStyle.Solid, Color.LightGray, 1, ButtonBorderStyle.Dotted, Color.LightGray, 0, ButtonBorderStyle.Solid, Color.LightGray, 1, ButtonBorderStyle.Dotted);
         }
     }
 }
