@@ -22,7 +22,7 @@ namespace Cysanix.jcontrols.panels
         private Cysanix.bean.QuestionBean bean;
         private bool display = true;
         private int currentNum;
-        private int totlaNum;
+        private int totalNum;
         private string mainpath;
         private string currentpath;
 
@@ -45,14 +45,14 @@ namespace Cysanix.jcontrols.panels
             this.bean = bean;
             this.display = display;
             this.currentNum = num;
-            this.totlaNum = totalNum;
+            this.totalNum = totalNum;
         }
         public void setBean(int num, int totalNum,  Cysanix.bean.QuestionBean bean, bool display)
         {
             this.bean = bean;
             this.display = display;
             this.currentNum = num;
-            this.totlaNum = totalNum;
+            this.totalNum = totalNum;
 
             this.dataQuest();
         }
@@ -105,7 +105,7 @@ namespace Cysanix.jcontrols.panels
             this.panel1.Controls.Clear();
             this.answer_panel.Controls.Clear();
 
-            this.label1.Text =  this.currentNum.ToString() + "/" + this.totlaNum.ToString() + "  " + this.bean.Title;
+            this.label1.Text =  this.currentNum.ToString() + "/" + this.totalNum.ToString() + "  " + this.bean.Title;
              
             //根据类型设置
             List<String[]> answers_list;
@@ -221,7 +221,7 @@ namespace Cysanix.jcontrols.panels
             }
             else {
 
-                showAnswerTib(selectAnswer);
+                showAnswerTip(selectAnswer);
             }
            
 
@@ -257,21 +257,21 @@ namespace Cysanix.jcontrols.panels
         /// </summary>
         public void submitAnswer()
         {
-            String selecvalues = getValues();
+            String selectValues = getValues();
 
             // Each selected button adds one digit, so fewer than two digits means fewer than two
             // choices.
-            if (this.bean.Type == 3 && selecvalues.Length < 2) {
+            if (this.bean.Type == 3 && selectValues.Length < 2) {
 
                 MessageBox.Show("多选题最少选两项");
                 return;
             }
             // The parent must be a KaoshiPanel, or the casts below throw InvalidCastException.
             // Correctness is plain string equality with V, so "13" and "31" count as different.
-            showAnswerTib(selecvalues);
+            showAnswerTip(selectValues);
             // Saving "0" lets dataQuest later show V without storing the answer twice.
-            new QuestDataUtils(mainpath, currentpath).setAskQuests(this.bean.Id.ToString(), selecvalues.Equals(bean.V) ? "0" : selecvalues);
-            ((KaoshiPanel)this.Parent).setTab(selecvalues.Equals(this.bean.V)?1:-1);
+            new QuestDataUtils(mainpath, currentpath).setAskQuests(this.bean.Id.ToString(), selectValues.Equals(bean.V) ? "0" : selectValues);
+            ((KaoshiPanel)this.Parent).setTab(selectValues.Equals(this.bean.V)?1:-1);
             ((KaoshiPanel)this.Parent).showResult();
         }
 
@@ -279,7 +279,7 @@ namespace Cysanix.jcontrols.panels
         /// <summary>
         /// vs is in the digit form from getValues, e.g. "13".
         /// </summary>
-        private void showAnswerTib(String vs)
+        private void showAnswerTip(String vs)
         {
             this.answer_panel.Visible = false;
             answer_panel1.Visible = true;
@@ -307,19 +307,19 @@ namespace Cysanix.jcontrols.panels
         /// dropped, and a non-digit character makes int.Parse throw FormatException.
         /// </summary>
         private String getAnswerTitle(String vs) {
-            String answerks = "";
+            String answerTitle = "";
             for (int i = 0; i < vs.Length; i++)
             {
                 int av = int.Parse(vs.Substring(i, 1));
                 switch (av)
                 {
-                    case 1: answerks += "A"; break;
-                    case 2: answerks += "B"; break;
-                    case 3: answerks += "C"; break;
-                    case 4: answerks += "D"; break;
+                    case 1: answerTitle += "A"; break;
+                    case 2: answerTitle += "B"; break;
+                    case 3: answerTitle += "C"; break;
+                    case 4: answerTitle += "D"; break;
                 }
             }
-            return answerks;
+            return answerTitle;
         }
 
         /// <summary>
