@@ -31,13 +31,13 @@ namespace Cysanix
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TitleMenu));
             this.title_menu = new System.Windows.Forms.PictureBox();
-            this.cmsFriendList = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cmsMainMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.siteView = new System.Windows.Forms.ToolStripMenuItem();
             this.newView = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutView = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.title_menu)).BeginInit();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.cmsFriendList.SuspendLayout();
+            this.cmsMainMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // title_menu
@@ -57,14 +57,14 @@ namespace Cysanix
             // 
             this.toolTip1.SetToolTip(this.title_menu, "主菜单");
             // 
-            // cmsFriendList
+            // cmsMainMenu
             // 
-            this.cmsFriendList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cmsMainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.newView,
             this.siteView,
             this.aboutView});
-            this.cmsFriendList.Name = "cmsFriendList";
-            this.cmsFriendList.Size = new System.Drawing.Size(100, 80);
+            this.cmsMainMenu.Name = "cmsMainMenu";
+            this.cmsMainMenu.Size = new System.Drawing.Size(100, 80);
             // 
             // newView
             // 
@@ -99,7 +99,7 @@ namespace Cysanix
             this.Name = "TitleMenu";
             this.Size = new System.Drawing.Size(28, 25);
             ((System.ComponentModel.ISupportInitialize)(this.title_menu)).EndInit();
-            this.cmsFriendList.ResumeLayout(false);
+            this.cmsMainMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -108,7 +108,7 @@ namespace Cysanix
 
         public System.Windows.Forms.PictureBox title_menu;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.ContextMenuStrip cmsFriendList;
+        private System.Windows.Forms.ContextMenuStrip cmsMainMenu;
         private System.Windows.Forms.ToolStripMenuItem newView;
         private System.Windows.Forms.ToolStripMenuItem siteView;
         private System.Windows.Forms.ToolStripMenuItem aboutView;

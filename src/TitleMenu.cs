@@ -27,16 +27,16 @@ namespace Cysanix
 
         private void title_menu_Click(object sender, EventArgs e)
         {
-            int x1, x2;
+            int x, y;
             // These are screen coordinates built from the parent form's position, so ParentForm
             // must be set; the menu opens 30 px lower.
-            x1 = this.ParentForm.Location.X + this.Location.X;
-            x2 = this.ParentForm.Location.Y + this.Location.Y + 30;
-            if (cmsFriendList.Visible)
+            x = this.ParentForm.Location.X + this.Location.X;
+            y = this.ParentForm.Location.Y + this.Location.Y + 30;
+            if (cmsMainMenu.Visible)
             {
-                cmsFriendList.Hide();
+                cmsMainMenu.Hide();
             }
-            cmsFriendList.Show(new Point(x1, x2));
+            cmsMainMenu.Show(new Point(x, y));
         }
 
         private void siteView_Click(object sender, EventArgs e)
