@@ -138,16 +138,16 @@ namespace Cysanix.Utils
             {
                 NewsBean nb = new NewsBean();
                 XmlElement e = (XmlElement)node;
-                nb.Url = e.GetAttribute("url").ToString();
-                nb.Title = e.GetAttribute("title").ToString();
+                nb.Url = e.GetAttribute("url");
+                nb.Title = e.GetAttribute("title");
                 List<NewsBean> childList = new List<NewsBean>();
                 XmlNodeList childNL = node.ChildNodes;
                 foreach (XmlNode childNode in childNL)
                 {
                     NewsBean childNb = new NewsBean();
                     XmlElement childE = (XmlElement)childNode;
-                    childNb.Url = childE.GetAttribute("url").ToString();
-                    childNb.Title = childE.InnerText.ToString();
+                    childNb.Url = childE.GetAttribute("url");
+                    childNb.Title = childE.InnerText;
                     childList.Add(childNb);
                 }
                 nb.NewsList = childList;
@@ -167,11 +167,9 @@ namespace Cysanix.Utils
             {
                 strAll = sr.ReadToEnd();
             }
-            QuestionBean bean = null;
             JavaScriptSerializer jss = new JavaScriptSerializer();
             // Fields missing from the JSON keep their defaults; properties are matched by name.
-            bean = jss.Deserialize<QuestionBean>(strAll);
-            return bean;
+            return jss.Deserialize<QuestionBean>(strAll);
         }
 
         /// <summary>
