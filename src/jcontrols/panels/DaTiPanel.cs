@@ -114,33 +114,27 @@ namespace Cysanix.jcontrols.panels
             if (bean.Type == 1)
             {
                 answers_list = new List<String[]>();
-                String[] t = { "A", "正确" };
-                answers_list.Add(t);
-                String[] t1 = { "B", "错误" };
-                answers_list.Add(t1);
+                answers_list.Add(new String[] { "A", "正确" });
+                answers_list.Add(new String[] { "B", "错误" });
             }
             else
             {
                 answers_list = new List<String[]>();
                 if (this.bean.A != null && !this.bean.A.Trim().Equals(""))
                 {
-                    String[] t = { "A", this.bean.A };
-                    answers_list.Add(t);
+                    answers_list.Add(new String[] { "A", this.bean.A });
                 }
                 if (this.bean.B != null && !this.bean.B.Trim().Equals(""))
                 {
-                    String[] t = { "B", this.bean.B };
-                    answers_list.Add(t);
+                    answers_list.Add(new String[] { "B", this.bean.B });
                 }
                 if (this.bean.C != null && !this.bean.C.Trim().Equals(""))
                 {
-                    String[] t = { "C", this.bean.C };
-                    answers_list.Add(t);
+                    answers_list.Add(new String[] { "C", this.bean.C });
                 }
                 if (this.bean.D != null && !this.bean.D.Trim().Equals(""))
                 {
-                    String[] t = { "D", this.bean.D };
-                    answers_list.Add(t);
+                    answers_list.Add(new String[] { "D", this.bean.D });
                 }
 
             }
@@ -663,7 +657,7 @@ namespace Cysanix.jcontrols.panels
                 // on both.
                 panels[i].TabIndex = i;
                 panels[i].Name = "news_panel";
-                panels[i].Visible = (i == 0) ? true : false;
+                panels[i].Visible = i == 0;
                 panels[i].AutoScroll = true;
                 this.Controls.Add(panels[i]);
                 panels[i].BringToFront();
