@@ -19,7 +19,7 @@ namespace Cysanix.jcontrols.panels
     /// </summary>
     public class DaTiPanel : UserControl
     {
-        private Cysanix.bean.QuestionBean bean;
+        private QuestionBean bean;
         private bool display = true;
         private int currentNum;
         private int totalNum;
@@ -39,7 +39,7 @@ namespace Cysanix.jcontrols.panels
         /// <summary>
         /// Stores the question but builds no controls; only setBean runs dataQuest.
         /// </summary>
-        public DaTiPanel(int num, int totalNum, Cysanix.bean.QuestionBean bean, bool display)
+        public DaTiPanel(int num, int totalNum, QuestionBean bean, bool display)
         {
             InitializeComponent();
             this.bean = bean;
@@ -47,7 +47,7 @@ namespace Cysanix.jcontrols.panels
             this.currentNum = num;
             this.totalNum = totalNum;
         }
-        public void setBean(int num, int totalNum,  Cysanix.bean.QuestionBean bean, bool display)
+        public void setBean(int num, int totalNum,  QuestionBean bean, bool display)
         {
             this.bean = bean;
             this.display = display;
@@ -631,7 +631,7 @@ namespace Cysanix.jcontrols.panels
             this.titleTab1.setLabelText("资讯");
             DataUtils d = new DataUtils();
 
-            List<Cysanix.bean.NewsBean> list = d.getNewsList();
+            List<NewsBean> list = d.getNewsList();
             panels = new Panel[list.Count];
             // Panels are built from the last entry down and each is brought to front, so panel 0
             // ends on top and is the only one visible.
@@ -643,7 +643,7 @@ namespace Cysanix.jcontrols.panels
                 for (int j = 0; j < list[i].NewsList.Count; j++)
                 {
 
-                    Cysanix.bean.NewsBean news = list[i].NewsList[j];
+                    NewsBean news = list[i].NewsList[j];
                     String title = news.Title;
                     // Titles over 30 characters are cut to 25: a 40-character title keeps 25,
                     // while one of 28 stays whole.
